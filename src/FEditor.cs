@@ -329,6 +329,9 @@ namespace bludiste
             if (!hra.Krok())
             {
                 MessageBox.Show("Narazil jsi do překážky.", "Zeď", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                // Under Mono the focus goes back to the disabled btnHotovo after the message box,
+                // so the form takes it again as in HraHotova, or the keys are lost.
+                this.Focus();
                 return false;
             }
 

@@ -590,7 +590,9 @@ namespace bludiste
 
             }
             this.Refresh();
-            
+            // Under Mono the disabled command button keeps the focus, also after a message box, so
+            // in arrow-key mode the board takes it for the keys to reach OnKeyDown.
+            if (sipky) plocha.Focus();
         }
         /// <summary>
         /// Po dohrání úrovně - otestování zda je splněné minimální zadání a test jestli je to úroveň poslední

@@ -123,7 +123,6 @@ namespace bludiste {
             // 
             // btnOk
             // 
-            this.btnOk.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.btnOk.Location = new System.Drawing.Point(46, 408);
             this.btnOk.Name = "btnOk";
             this.btnOk.Size = new System.Drawing.Size(75, 23);
@@ -285,16 +284,17 @@ namespace bludiste {
                 // shown.
                 if (!this.hry.JeHeslo(this.tbHeslo.Text)) {
                     this.epChyba.SetError(this.tbHeslo, "Heslo nebylo nalezeno");
-                    // The OK button's DialogResult would close the form on click, so resetting it
-                    // to None keeps the dialog open until a known password is entered or the user
-                    // cancels.
-                    this.DialogResult = System.Windows.Forms.DialogResult.None;
+                    // The OK button has no DialogResult of its own (under Mono it closes the form
+                    // before this handler runs), so the dialog stays open until a known password
+                    // is entered or the user cancels.
                     return;
                 }
                 this.heslo = this.tbHeslo.Text;
+                this.DialogResult = System.Windows.Forms.DialogResult.OK;
                 return;
             }
             this.heslo = "";
+            this.DialogResult = System.Windows.Forms.DialogResult.OK;
         }
 
         /// <summary>
@@ -310,6 +310,8 @@ namespace bludiste {
         public void NastaveniOkna(Urovne hry, bool povolitSipky) {
             this.hry = hry;
             this.rbSipky.Enabled = povolitSipky;
+            // A disabled option must not stay chosen, or the game would start with arrow keys anyway.
+            if (!povolitSipky) this.rbKod.Checked = true;
         }
 
         private void rbPokracovat_CheckedChanged(object sender, System.EventArgs e) {
