@@ -1474,6 +1474,8 @@ namespace bludiste
                 if (!File.Exists(p)) { throw new Exception(); }
                 System.Diagnostics.Process proces = new System.Diagnostics.Process();
                 proces.StartInfo.FileName = p;
+                // Mono on Linux hands no document to its file association, so xdg-open opens it.
+                if (Environment.OSVersion.Platform == PlatformID.Unix) { proces.StartInfo.FileName = "xdg-open"; proces.StartInfo.Arguments = "\"" + p + "\""; }
                 proces.Start();
             }
             catch { MessageBox.Show("Tutoriál k programu nebyl nalezen. Zkuste jej spustit ručně", "Nápověda", MessageBoxButtons.OK, MessageBoxIcon.Warning); }

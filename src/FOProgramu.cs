@@ -46,6 +46,8 @@ namespace bludiste
             // The mailto URI goes to the shell, which opens the default mail client; with no
             // handler registered, Start throws.
             pr.StartInfo = new ProcessStartInfo("mailto:jan.novak@mail.example");
+            // Mono on Linux hands no URI to its handler, so xdg-open opens the mail client.
+            if (Environment.OSVersion.Platform == PlatformID.Unix) pr.StartInfo = new ProcessStartInfo("xdg-open", pr.StartInfo.FileName);
             pr.Start();     
 
         }                                                        
