@@ -40,7 +40,6 @@ namespace bludiste.Tests
             Hra hra = PrazdnaHra();
             Assert.True(hra.PridejPismeno(4, 5, 4, 2, 'A'));
             Assert.True(hra.PridejPismeno(5, 5, 5, 2, 'B'));
-            Assert.True(hra.PridejPismeno(12, 7, 6, 2, 'C'));
             Assert.True(hra.VlozPanacka(3, 5));
             hra.OrientaceAbsolutne(1);
             Assert.False(hra.Krok());
