@@ -181,7 +181,7 @@ namespace bludiste
                         // start of B.
                         indexPismena -= 2;
                         Pismeno jeCil = null;
-                        Button dolni = (Button)plocha.Controls[aktualniPismeno.X*10 + aktualniPismeno.Y];
+                        Button dolni = (Button)plocha.Controls[aktualniPismeno.X*rozmery.Height + aktualniPismeno.Y];
                         dolni.Text = "";
                         dolni.Image = null;
                         odklikly.Text = "";

@@ -539,8 +539,11 @@ namespace bludiste
             {
                 PictureBox pb = (PictureBox)panacek;
                 // The file is chosen by orientation as mravenec0 to mravenec3. KontrolaSouboru
-                // checks that all four files exist before this mode is kept.
+                // checks that all four files exist before this mode is kept. The previous picture
+                // is released, so its file is not held open.
+                Image predchozi = pb.Image;
                 pb.Image = Image.FromFile(Application.StartupPath + Path.DirectorySeparatorChar + "mravenec" + hra.Postavicka.Orientace.ToString() + ".gif");
+                if (predchozi != null) predchozi.Dispose();
                 // On a target square the figure's picture covers the target, so the target image
                 // is drawn as its background with a border.
                 if (hra.Kvadriky.JeCil(hra.Postavicka.X, hra.Postavicka.Y))
@@ -611,8 +614,8 @@ namespace bludiste
             {
                 int krokuJedenKrok = krokuNajednou;
                 // In relative mode turns also use up commands, so fewer steps per move are
-                // expected.
-                if (relativne) krokuJedenKrok = krokuJedenKrok / 2;
+                // expected, but at least one.
+                if (relativne) krokuJedenKrok = Math.Max(1, krokuJedenKrok / 2);
                 // The allowed number of moves is MinKroku / krokuJedenKrok + 1, using integer
                 // division. Example: MinKroku 10 and krokuNajednou 4 allow 3 moves in absolute
                 // mode. In relative mode the divisor is halved to 2, which allows 6 moves.
@@ -826,11 +829,12 @@ namespace bludiste
             hry.TahyCelkem++;
             this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
             
-            for (int i = 0; i < tlacitka.Count; i++)
+            for (int i = 0; i < tlacitka.Count && !hra.Dohrano(); i++)
             {
                 // Panel control i is the button for tlacitka[i], because ObnovitPrikazy draws
                 // exactly one button per command in list order. Disabling it marks the commands
-                // already executed.
+                // already executed. The loop stops once the level is finished, so no command runs
+                // after the last level is won.
                 this.pnlPrikazy.Controls[i].Enabled = false;
                 if (ProvedJedenPrikaz(tlacitka[i]))
                 {
@@ -1093,7 +1097,7 @@ namespace bludiste
             if (!sipky && krokuNajednou > 0)
             {
                 int krokuJedenKrok = krokuNajednou;
-                if (relativne) krokuJedenKrok = krokuJedenKrok / 2;
+                if (relativne) krokuJedenKrok = Math.Max(1, krokuJedenKrok / 2);
                 lblMaxTahy.Text = "Maximální doporučený počet tahů: " + (hra.MinKroku / krokuJedenKrok + 1);
                 lblMaxTahy.Visible = true;
             }
@@ -1262,8 +1266,9 @@ namespace bludiste
         /// <param name="e">Argument</param>
         protected override void OnKeyDown(KeyEventArgs e)
         {
-            // Keys are ignored before any level is loaded and after the current level is finished.
-            if (hra == null|| hra.Dohrano())
+            // Keys are ignored before any level is loaded, after the current level is finished,
+            // outside arrow-key mode and while the intro or winner screen is shown.
+            if (hra == null|| hra.Dohrano() || !sipky || intro.Visible)
                 return;
             int smer=-1;
             if (e.KeyCode == Keys.Up)

@@ -49,6 +49,7 @@ namespace bludiste
             // Mono on Linux hands no URI to its handler, so xdg-open opens the mail client.
             if (Environment.OSVersion.Platform == PlatformID.Unix) pr.StartInfo = new ProcessStartInfo("xdg-open", pr.StartInfo.FileName);
             pr.Start();     
+            pr.Dispose();
 
         }                                                        
 

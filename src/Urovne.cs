@@ -103,7 +103,9 @@ namespace bludiste
             try
             {
                 // Removing first shrinks the list, so "nova" is an index in the shortened list.
-                // Moving 0 to 2 in [A,B,C] gives [B,C,A].
+                // Moving 0 to 2 in [A,B,C] gives [B,C,A]. A target past the shortened list's end
+                // is refused before anything is removed, so no game is lost.
+                if (nova < 0 || nova >= hry.Count) return false;
                 Hra zamena = hry[puvodni];
                 hry.Remove(zamena);
                 hry.Insert(nova, zamena);

@@ -82,6 +82,8 @@ namespace bludiste.Tests
             Assert.True(hry.ZmenitUrovenHry(0, 2));
             Assert.Equal(new[] { b, c, a }, hry.VratVsechnyHry());
             Assert.False(hry.ZmenitUrovenHry(5, 0));
+            Assert.False(hry.ZmenitUrovenHry(0, 3));
+            Assert.Equal(new[] { b, c, a }, hry.VratVsechnyHry());
 
             hry.SeraditPodlePoctuTahu();
             Assert.Equal(new[] { 10, 20, 30 }, Array.ConvertAll(hry.VratVsechnyHry(), h => h.MinKroku));
