@@ -1482,6 +1482,7 @@ namespace bludiste
                 // Mono on Linux hands no document to its file association, so xdg-open opens it.
                 if (Environment.OSVersion.Platform == PlatformID.Unix) { proces.StartInfo.FileName = "xdg-open"; proces.StartInfo.Arguments = "\"" + p + "\""; }
                 proces.Start();
+                proces.Dispose();
             }
             catch { MessageBox.Show("Tutoriál k programu nebyl nalezen. Zkuste jej spustit ručně", "Nápověda", MessageBoxButtons.OK, MessageBoxIcon.Warning); }
             
