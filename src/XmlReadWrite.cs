@@ -154,7 +154,6 @@ namespace bludiste
                 { hlaska = "Identifikační číslo série nebylo rozpoznáno."; return false; }
                 // úrovně
                 XmlNode urovne = listHlavni[1];
-                int pocetUrovni = urovne.ChildNodes.Count;
                 int poradi = 1;
                 foreach (XmlNode uroven in urovne.ChildNodes)
                 {
@@ -177,12 +176,12 @@ namespace bludiste
                     {
                         if (prekazka.ChildNodes.Count != 2)
                         { hlaska = "Struktura zápisu některé z překážek ve hře číslo " + poradi + " neodpovídá předpokladu."; return false; }
-                        int souradniceOdWarre = 0;
-                        if (!Int32.TryParse(prekazka.ChildNodes[0].InnerText, out souradniceOdWarre))
+                        int souradnice = 0;
+                        if (!Int32.TryParse(prekazka.ChildNodes[0].InnerText, out souradnice))
                         { hlaska = "Poloha některé z překážek ve hře číslo " + poradi + " není číslem."; return false; }
                         // Decodes X*10+Y. For example 37 gives x=3 and y=7. Values outside the
                         // grid are rejected by PridejPrekazku.
-                        if (!novaHra.PridejPrekazku(souradniceOdWarre / 10, souradniceOdWarre % 10))
+                        if (!novaHra.PridejPrekazku(souradnice / 10, souradnice % 10))
                         { hlaska = "Některou překážku ve hře číslo " + poradi + " nebylo možno umístit. Zřejmě je již toto políčko obsazené."; return false; }
                     }
                     // písmena
@@ -192,28 +191,28 @@ namespace bludiste
                         if (pismeno.ChildNodes.Count != 3) { hlaska = "Struktura zápisu některého z písmen ve hře číslo " + poradi + " neodpovídá předpokladu."; return false; }
                         string znak = pismeno.ChildNodes[0].InnerText;
                         if (znak.Length != 1) { hlaska = "Zobrazovaný znak některého z písmen ve hře číslo " + poradi + " neodpovídá předpokladu."; return false; }
-                        int souradniceOdWarre = 0;
-                        int cilOdWarre = 0;
-                        if (!Int32.TryParse(pismeno.ChildNodes[1].InnerText, out souradniceOdWarre))
+                        int souradnice = 0;
+                        int cil = 0;
+                        if (!Int32.TryParse(pismeno.ChildNodes[1].InnerText, out souradnice))
                         { hlaska = "Starovní poloha některého z písmen ve hře číslo " + poradi + " není číslem."; return false; }
-                        if (!Int32.TryParse(pismeno.ChildNodes[2].InnerText, out cilOdWarre))
+                        if (!Int32.TryParse(pismeno.ChildNodes[2].InnerText, out cil))
                         { hlaska = "Cílová poloha některého z písmen ve hře číslo " + poradi + " není číslem."; return false; }
                         // Letters are placed after obstacles, so a letter on an obstacle is
                         // refused. Obstacles read earlier did not check targets that were not
                         // placed yet.
-                        if (!novaHra.PridejPismeno(souradniceOdWarre / 10, souradniceOdWarre % 10, cilOdWarre / 10, cilOdWarre % 10, znak[0]))
+                        if (!novaHra.PridejPismeno(souradnice / 10, souradnice % 10, cil / 10, cil % 10, znak[0]))
                         { hlaska = "Některé písmeno ve hře číslo " + poradi + " nebylo možno umístit. Zřejmě je již toto políčko obsazené."; return false; }
                     }
                     // panáček
                     XmlNode panacek = uroven.ChildNodes[5];
                     if (panacek.ChildNodes.Count != 1)
                     { hlaska = "Struktura zápisu postavičky ve hře číslo " + poradi + " neodpovídá předpokladu."; return false; }
-                    int polohaOdWarre = 0;
-                    if (!Int32.TryParse(panacek.ChildNodes[0].InnerText, out polohaOdWarre))
+                    int poloha = 0;
+                    if (!Int32.TryParse(panacek.ChildNodes[0].InnerText, out poloha))
                     { hlaska = "Starovní poloha postavičky ve hře číslo " + poradi + " není číslem."; return false; }
                     // The figure goes last, so its square is checked against every obstacle and
                     // letter.
-                    if (!novaHra.VlozPanacka(polohaOdWarre / 10, polohaOdWarre % 10))
+                    if (!novaHra.VlozPanacka(poloha / 10, poloha % 10))
                     { hlaska = "Postavičku ve hře číslo " + poradi + " nebylo možno umístit. Zřejmě je již toto políčko obsazené."; return false; }
                     poradi++;
                     // The level numbers were checked, so games are appended in file order.
