@@ -35,11 +35,11 @@ namespace bludiste
             this.gbSerie = new System.Windows.Forms.GroupBox();
             this.btnZavrit = new System.Windows.Forms.Button();
             this.btnUlozit = new System.Windows.Forms.Button();
-            this.boxUrovniC = new System.Windows.Forms.TextBox();
+            this.boxPocetUrovni = new System.Windows.Forms.TextBox();
             this.lblPocetUrovni = new System.Windows.Forms.Label();
             this.ulozitSerii = new System.Windows.Forms.SaveFileDialog();
             this.tcEditace = new System.Windows.Forms.TabControl();
-            this.tbEditace = new System.Windows.Forms.TabPage();
+            this.tpEditace = new System.Windows.Forms.TabPage();
             this.gbEditaceUrovni = new System.Windows.Forms.GroupBox();
             this.btnSeradit = new System.Windows.Forms.Button();
             this.lblTahuKDokonceni = new System.Windows.Forms.Label();
@@ -60,7 +60,7 @@ namespace bludiste
             ((System.ComponentModel.ISupportInitialize)(this.boxUroven)).BeginInit();
             this.gbSerie.SuspendLayout();
             this.tcEditace.SuspendLayout();
-            this.tbEditace.SuspendLayout();
+            this.tpEditace.SuspendLayout();
             this.gbEditaceUrovni.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.udNovaPozice)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.upEditovanaUroven)).BeginInit();
@@ -217,7 +217,7 @@ namespace bludiste
             // 
             this.gbSerie.Controls.Add(this.btnZavrit);
             this.gbSerie.Controls.Add(this.btnUlozit);
-            this.gbSerie.Controls.Add(this.boxUrovniC);
+            this.gbSerie.Controls.Add(this.boxPocetUrovni);
             this.gbSerie.Controls.Add(this.lblPocetUrovni);
             this.gbSerie.Controls.Add(this.lblNazev);
             this.gbSerie.Controls.Add(this.tbNazev);
@@ -248,14 +248,14 @@ namespace bludiste
             this.btnUlozit.UseVisualStyleBackColor = true;
             this.btnUlozit.Click += new System.EventHandler(this.btnUlozit_Click);
             // 
-            // boxUrovniC
+            // boxPocetUrovni
             // 
-            this.boxUrovniC.Location = new System.Drawing.Point(95, 51);
-            this.boxUrovniC.Name = "boxUrovniC";
-            this.boxUrovniC.ReadOnly = true;
-            this.boxUrovniC.Size = new System.Drawing.Size(147, 20);
-            this.boxUrovniC.TabIndex = 22;
-            this.boxUrovniC.TabStop = false;
+            this.boxPocetUrovni.Location = new System.Drawing.Point(95, 51);
+            this.boxPocetUrovni.Name = "boxPocetUrovni";
+            this.boxPocetUrovni.ReadOnly = true;
+            this.boxPocetUrovni.Size = new System.Drawing.Size(147, 20);
+            this.boxPocetUrovni.TabIndex = 22;
+            this.boxPocetUrovni.TabStop = false;
             // 
             // lblPocetUrovni
             // 
@@ -274,7 +274,7 @@ namespace bludiste
             // 
             // tcEditace
             // 
-            this.tcEditace.Controls.Add(this.tbEditace);
+            this.tcEditace.Controls.Add(this.tpEditace);
             this.tcEditace.Controls.Add(this.tpNovaHra);
             this.tcEditace.Location = new System.Drawing.Point(436, 40);
             this.tcEditace.Name = "tcEditace";
@@ -282,17 +282,17 @@ namespace bludiste
             this.tcEditace.Size = new System.Drawing.Size(250, 457);
             this.tcEditace.TabIndex = 0;
             // 
-            // tbEditace
+            // tpEditace
             // 
-            this.tbEditace.BackColor = System.Drawing.Color.Transparent;
-            this.tbEditace.Controls.Add(this.gbEditaceUrovni);
-            this.tbEditace.Location = new System.Drawing.Point(4, 22);
-            this.tbEditace.Name = "tbEditace";
-            this.tbEditace.Padding = new System.Windows.Forms.Padding(3);
-            this.tbEditace.Size = new System.Drawing.Size(242, 431);
-            this.tbEditace.TabIndex = 0;
-            this.tbEditace.Text = "Editace hry";
-            this.tbEditace.UseVisualStyleBackColor = true;
+            this.tpEditace.BackColor = System.Drawing.Color.Transparent;
+            this.tpEditace.Controls.Add(this.gbEditaceUrovni);
+            this.tpEditace.Location = new System.Drawing.Point(4, 22);
+            this.tpEditace.Name = "tpEditace";
+            this.tpEditace.Padding = new System.Windows.Forms.Padding(3);
+            this.tpEditace.Size = new System.Drawing.Size(242, 431);
+            this.tpEditace.TabIndex = 0;
+            this.tpEditace.Text = "Editace hry";
+            this.tpEditace.UseVisualStyleBackColor = true;
             // 
             // gbEditaceUrovni
             // 
@@ -397,7 +397,7 @@ namespace bludiste
             this.btnOdebrat.TabIndex = 2;
             this.btnOdebrat.Text = "Odebrat";
             this.btnOdebrat.UseVisualStyleBackColor = true;
-            this.btnOdebrat.Click += new System.EventHandler(this.tnOdebrat_Click);
+            this.btnOdebrat.Click += new System.EventHandler(this.btnOdebrat_Click);
             // 
             // btnZobrazit
             // 
@@ -478,7 +478,7 @@ namespace bludiste
             this.gbSerie.ResumeLayout(false);
             this.gbSerie.PerformLayout();
             this.tcEditace.ResumeLayout(false);
-            this.tbEditace.ResumeLayout(false);
+            this.tpEditace.ResumeLayout(false);
             this.gbEditaceUrovni.ResumeLayout(false);
             this.gbEditaceUrovni.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.udNovaPozice)).EndInit();
@@ -506,11 +506,11 @@ namespace bludiste
         private System.Windows.Forms.GroupBox gbSerie;
         private System.Windows.Forms.Button btnZavrit;
         private System.Windows.Forms.Button btnUlozit;
-        private System.Windows.Forms.TextBox boxUrovniC;
+        private System.Windows.Forms.TextBox boxPocetUrovni;
         private System.Windows.Forms.Label lblPocetUrovni;
         private System.Windows.Forms.SaveFileDialog ulozitSerii;
         private System.Windows.Forms.TabControl tcEditace;
-        private System.Windows.Forms.TabPage tbEditace;
+        private System.Windows.Forms.TabPage tpEditace;
         private System.Windows.Forms.TabPage tpNovaHra;
         private System.Windows.Forms.NumericUpDown boxUroven;
         private System.Windows.Forms.GroupBox gbEditaceUrovni;

@@ -53,11 +53,11 @@ namespace bludiste
             }
             if (nacist)
             {
-                int jednicka;
+                int id;
                 string chyba;
                 // On failure the output series is replaced by a new empty one under the given
                 // name.
-                if (!(new XmlReadWrite()).Nacist(vstupniSerie, sirka, vyska, out hry, out jednicka, out chyba))
+                if (!(new XmlReadWrite()).Nacist(vstupniSerie, sirka, vyska, out hry, out id, out chyba))
                 {
                     MessageBox.Show(chyba + "\nBude založena zcela nová série", "Chyba v načítání", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     hry = new Urovne(nazev);
@@ -155,7 +155,7 @@ namespace bludiste
 
                 if (indexPismena % 2 == 0)
                 {
-                    aktualniPismeno = new Point(poloha.X, poloha.Y);
+                    aktualniPismeno = poloha;
                     odklikly.Image = global::bludiste.Properties.Resources.kostka;
                     lblHlaska.Text = "Klikněte na políčko, kde má být cílová \npozice písmene " + textHry[(indexPismena + 1) / 2].ToString();
                 }
@@ -468,7 +468,7 @@ namespace bludiste
                 btnZmenitIndex.Enabled = false;
                 btnSeradit.Enabled = false;
             }
-            boxUrovniC.Text = hry.VratVsechnyHry().Length.ToString();
+            boxPocetUrovni.Text = hry.VratVsechnyHry().Length.ToString();
             btnVytvorit.Enabled = true;
             boxHeslo.Enabled = true;
             boxText.Enabled = true;
@@ -531,7 +531,7 @@ namespace bludiste
             NovaHra();
         }
         //================================================================
-        private void tnOdebrat_Click(object sender, EventArgs e)
+        private void btnOdebrat_Click(object sender, EventArgs e)
         {
             OdebratHru();
         }
