@@ -1447,10 +1447,10 @@ namespace bludiste
                 return;//pokud v okně nestiskl ok tak nespouštět editor
             }
             string adresa="";
-            string soubor = "";
+            string nazev = "";
             // vzor 0 leaves editovat false. 1 sets editovat, and 2 sets both editovat and
             // novaSerie.
-            int vzor = v.VybranVzor(out adresa,out soubor);
+            int vzor = v.VybranVzor(out adresa,out nazev);
             bool editovat = false;
             bool novaSerie=false;
             if (vzor > 0) editovat = true;
@@ -1459,7 +1459,7 @@ namespace bludiste
             
             FEditor okno = null; 
             okno = new FEditor();
-            okno.NacistInfo(rozmery.Width, rozmery.Height,hrana,editovat,adresa,soubor,novaSerie);
+            okno.NacistInfo(rozmery.Width, rozmery.Height,hrana,editovat,adresa,nazev,novaSerie);
             okno.ShowDialog();
         }
 

@@ -9,8 +9,8 @@ namespace bludiste
     {
         #region Deklarace
 
-        /// <summary> Úroveň </summary>
-        private string hry;
+        /// <summary> Cesta k vybranému souboru série </summary>
+        private string cestaSouboru;
 
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.Label lblNovaSerie;
@@ -39,7 +39,7 @@ namespace bludiste
         }
 
         ///<summary> Funkce vrací informace uživatele </summary>
-        public int VybranVzor(out string urovne,out string nazev)
+        public int VybranVzor(out string adresa,out string nazev)
         {
             // Returns 0 for a new series, 1 for one based on a file, and 2 for editing a file. The
             // else branch covers rbUpravit, because one of the three radio buttons is always
@@ -48,7 +48,7 @@ namespace bludiste
 
                 // Null until a file is chosen. It keeps the last chosen path even after switching
                 // back to rbNova, so callers must check the return code.
-                urovne = hry;
+                adresa = cestaSouboru;
                 // Read for every option, although the box is enabled only for rbNova.
                 nazev = tbNazev.Text.Trim();
                 //Pokud je checked v radiobox nova
@@ -86,9 +86,9 @@ namespace bludiste
 
             if (otevrit.ShowDialog() == DialogResult.OK)
             {
-                hry = otevrit.FileName;
-                lblVzorCesta.Text = Path.GetFileName(hry);
-                lblUpravaCesta.Text = Path.GetFileName(hry);
+                cestaSouboru = otevrit.FileName;
+                lblVzorCesta.Text = Path.GetFileName(cestaSouboru);
+                lblUpravaCesta.Text = Path.GetFileName(cestaSouboru);
             }
         }
 
