@@ -715,14 +715,14 @@ namespace bludiste
             // Only the last two digits choose between "se" and "s". Example: 3 or 112 give "se",
             // while 5 gives "s". The only caller passes the level count, so pocet and the printed
             // number are the same. For multiples of 100 the form "úrovní" is used.
-            int opocet = pocet % 100;
-            if (opocet == 0)
+            int posledniDvojcisli = pocet % 100;
+            if (posledniDvojcisli == 0)
             {
                 ret = "s " + hry.VratVsechnyHry().Length + " úrovní";
             }
             else
             {
-                switch (opocet)
+                switch (posledniDvojcisli)
                 {
                     case 2:
                     case 3:
@@ -1188,7 +1188,7 @@ namespace bludiste
                     top = c.Top;
                     left += c.Width + 5;
 
-                     if (left > pnlPrikazy.Width - 30)
+                     if (left > pnlPrikazy.Width - hrana)
                     {
                         left = 2;
                         top += c.Height + 5;
@@ -1228,7 +1228,7 @@ namespace bludiste
             b.Top = top;
             //posun indexu vpravo o šířku tlačítka 
             left += (b.Width+5);
-            if (left > pnlPrikazy.Width - 30) {
+            if (left > pnlPrikazy.Width - hrana) {
                 left = 2;
                 top += (b.Height+5);
             
@@ -1348,7 +1348,7 @@ namespace bludiste
             else
             {
                 restartovatHra.Enabled = true;
-                novaHraHra.Text = novaHraHra.Text = "&Hra znovu...";
+                novaHraHra.Text = "&Hra znovu...";
                 intro.Visible = false;
                 intro.Image = null;
                 pnlVitez.Visible = false;
@@ -1457,8 +1457,7 @@ namespace bludiste
             if (vzor == 2) novaSerie = true;
           
             
-            FEditor okno = null; 
-            okno = new FEditor();
+            FEditor okno = new FEditor();
             okno.NacistInfo(rozmery.Width, rozmery.Height,hrana,editovat,adresa,nazev,novaSerie);
             okno.ShowDialog();
         }
